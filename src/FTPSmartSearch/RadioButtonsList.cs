@@ -1,0 +1,72 @@
+using System;
+using System.Windows.Forms;
+
+namespace FTPSmartSearch
+{
+    class RadioButtonsList : ListBox
+    {
+        public RadioButtonsList()
+        {
+            DrawMode = DrawMode.OwnerDrawFixed;
+
+        }
+
+        protected override void OnDrawItem(DrawItemEventArgs e)
+        {
+            if (e.Index < 0) return;
+            if (e.Index > Items.Count - 1) return;
+
+
+            System.Windows.Forms.VisualStyles.RadioButtonState stavVolby;
+            bool vybrano = false;
+
+            if ((e.State & DrawItemState.Selected) == DrawItemState.Selected)
+            {
+                vybrano = true;
+            }
+            if (vybrano)
+            {
+                stavVolby =
+                    System.Windows.Forms.VisualStyles.RadioButtonState.CheckedNormal;
+            }
+            else
+            {
+                stavVolby =
+                    System.Windows.Forms.VisualStyles.RadioButtonState.UncheckedNormal;
+            }
+
+
+
+            if ((e.State & DrawItemState.Disabled) == DrawItemState.Disabled)
+            {
+                if (vybrano)
+                {
+                    stavVolby =
+                        System.Windows.Forms.VisualStyles.RadioButtonState.CheckedDisabled;
+                }
+                else
+                {
+                    stavVolby =
+                        System.Windows.Forms.VisualStyles.RadioButtonState.UncheckedDisabled;
+                }
+            }
+            else if ((e.State & DrawItemState.Grayed) == DrawItemState.Grayed)
+            {
+                if (vybrano)
+                {
+                    stavVolby =
+                        System.Windows.Forms.VisualStyles.RadioButtonState.CheckedDisabled;
+                }
+                else
+                {
+                    stavVolby =
+                        System.Windows.Forms.VisualStyles.RadioButtonState.UncheckedDisabled;
+                }
+            }
+
+
+            RadioButtonRenderer.DrawRadioButton(e.Graphics, e.Bounds.Location, e.Bounds, Items[e.Index].ToString(), e.Font, TextFormatFlags.LeftAndRightPadding,false, stavVolby);
+        }
+
+    }
+}
