@@ -265,9 +265,9 @@ namespace FTPSmartSearch
 
             try
             {
-                if (dastinationPath.LastIndexOf("\\") >= 0)
+                if (dastinationPath.LastIndexOf(Path.DirectorySeparatorChar) >= 0)
                 {
-                    dastinationPath += "\\";
+                    dastinationPath += Path.DirectorySeparatorChar;
                 }
 
                 //get size of file
@@ -350,7 +350,6 @@ namespace FTPSmartSearch
                     first = adirectories[0].Path;
                 }
 
-                Depth--;
                 throw new FTPException(5, this.ToString(), System.Reflection.MethodBase.GetCurrentMethod().ToString(), exceptionTarget.screan, exceptionScreanPrint, first);
             }
 
@@ -424,9 +423,9 @@ namespace FTPSmartSearch
             //wysylanie do drugiego zdarzenia przez client_downloadFileCompleted(...)
             fileNameDownloading = fileName;
 
-            if (dastinationPath.LastIndexOf("\\") >= 0)
+            if (dastinationPath.LastIndexOf(Path.DirectorySeparatorChar) >= 0)
             {
-                dastinationPath += "\\";
+                dastinationPath += Path.DirectorySeparatorChar;
             }
             FileInfo result = new FileInfo(dastinationPath + fileName);
             request.DownloadFileCompleted += new System.ComponentModel.AsyncCompletedEventHandler(
@@ -437,6 +436,7 @@ namespace FTPSmartSearch
             try
             {
                  downloadFile(sFtpUri, dastinationPath);
+                 client_DownloadFileCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(null, !pobieraj, null));
             }
             catch (WebException e)
             {

@@ -56,19 +56,19 @@ namespace FTPSmartSearch
             }
                 ftpmessage = returnException;
 
-            if ((byte)(target & exceptionTarget.ErrorConsole) > 0)
+            if ((byte)(target & exceptionTarget.console) > 0)
             {
                 System.Console.WriteLine(returnException);
             }
-            if ((byte)(target & exceptionTarget.ErrorMessageBox) > 0)
+            if ((byte)(target & exceptionTarget.messageBox) > 0)
             {
                 System.Windows.Forms.MessageBox.Show(returnException);
             }
-            if ((byte)(target & exceptionTarget.ErrorMessageFromDelegate) > 0 && screanPrint != null)
+            if ((byte)(target & exceptionTarget.screan) > 0 && screanPrint != null)
             {
                 screanPrint(returnException);
             }
-            if ((byte)(target & exceptionTarget.ErrorLogFile) > 0)
+            if ((byte)(target & exceptionTarget.logFile) > 0)
             {
                 returnException = DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToShortTimeString()+
                     ", errorcode[" + faultId.ToString() + "], " + className + ", " + functName + ", " +
