@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -32,11 +31,6 @@ namespace FTPSmartSearch.Tests
             FTPClient client = new FTPClient("anonymous", "");
             client.exceptionScreanPrint = screan.Add;
             return client;
-        }
-
-        private static string NewFolder()
-        {
-            return System.IO.Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
         }
 
         [Fact]
@@ -73,7 +67,7 @@ namespace FTPSmartSearch.Tests
         [Fact]
         public void FileNotOnTheServerGivesFault13()
         {
-            FTPException e = Assert.Throws<FTPException>(() => Downloader().downloadFile(TestServer.Uris("/missing.mp3")[0], NewFolder()));
+            FTPException e = Assert.Throws<FTPException>(() => Downloader().downloadFile(TestServer.Uris("/missing.mp3")[0], TestServer.NewFolder()));
 
             Assert.Equal(13, e.FaultId);
             Assert.StartsWith("Cannot download the file: ", Assert.Single(screan));
@@ -84,7 +78,7 @@ namespace FTPSmartSearch.Tests
         {
             FTPClient client = Downloader();
             client.Pobieraj = false;
-            string folder = NewFolder();
+            string folder = TestServer.NewFolder();
             client.downloadFile(TestServer.Uris("/music/song.mp3")[0], folder);
 
             Assert.Equal(0, new FileInfo(Path.Combine(folder, "song.mp3")).Length);

@@ -79,8 +79,7 @@ namespace FTPSmartSearch.Tests
         {
             Search(2, false);
             Find<ListBox>("radioButtonsListFiles").SelectedItem = TestServer.Uris("/music/song.mp3")[0];
-            string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
-            System.IO.Directory.CreateDirectory(folder);
+            string folder = TestServer.NewFolder();
             Find<TextBox>("textBoxDestination").Text = folder;
             Find<Button>("buttonDownload").PerformClick();
 

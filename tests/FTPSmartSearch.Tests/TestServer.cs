@@ -18,6 +18,12 @@ namespace FTPSmartSearch.Tests
             return paths.Select(p => "ftp://" + Host + p).ToArray();
         }
 
+        //a fresh empty folder, without a trailing separator
+        public static string NewFolder()
+        {
+            return System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+        }
+
         //items as text, sorted
         public static string[] Sorted(IEnumerable items)
         {
