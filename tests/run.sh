@@ -23,6 +23,9 @@ echo track > music/rock/track.MP3
 echo info > music/rock/info.nfo
 echo concert > music/rock/live/concert.mp3
 echo avi > music/rock/live/video.avi
+# a chain eleven levels deep, hidden from the listing of the root: N.txt at level N
+mkdir -p .deep/2/3/4/5/6/7/8/9/10/11
+d=.deep; for n in 1 2 3 4 5 6 7 8 9 10 11; do [ $n = 1 ] || d=$d/$n; echo $n > $d/$n.txt; done
 chmod -R a+rX "$FTP_ROOT"
 cd - > /dev/null
 

@@ -102,23 +102,30 @@ namespace FTPSmartSearch
             return fraze;
         }
 
-        //param value format linux(unix)
+        //param value format linux(unix): size in column 5, name after column 8
         private void getLinuxName(string value)
         {
+            string[] columns = value.Split(new char[] { ' ' }, 9, StringSplitOptions.RemoveEmptyEntries);
             try
             {
-                size = Convert.ToDecimal(value.Substring(33, 9));
+                size = Convert.ToDecimal(columns[4]);
             }
             catch (FormatException)
             {
                 size = -1;                
             }
-            name = value.Substring(55, value.Length - 55).Trim();
+            name = columns[8].Trim();
         }
 
         //param value format Windows
         private void getWindowsName(string value)
         {
+            if (value.Length < 39)
+            {
+                //no entry, as "total 8"
+                type = registryType.unknown;
+                return;
+            }
             try
             {
                 size = Convert.ToDecimal(value.Substring(29, 9));

@@ -111,7 +111,7 @@ namespace FTPSmartSearch
             get { return depth; }
             set
             {
-                if (value > depth && depth < 10)
+                if (value > depth && depth <= maxDepth)
                 { depth++; }
                 else if (value < depth && depth > 1)
                 { depth--; }
@@ -279,6 +279,7 @@ namespace FTPSmartSearch
                 request.Method = WebRequestMethods.Ftp.GetFileSize;
                 FtpWebResponse response = (FtpWebResponse)request.GetResponse();
                 int len = (int)response.ContentLength;
+                response.Close();
 
                 //download file
                 request = (FtpWebRequest)WebRequest.Create(sFtpUri);

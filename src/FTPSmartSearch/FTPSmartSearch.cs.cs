@@ -18,8 +18,7 @@ namespace FTPSmartSearch {
             this.owner = a_owner ;
         }
         public int Add(object si) {
-            System.Windows.Forms.MessageBox.Show("add") ;
-            return this.InnerList.Add(si) ;
+            return this.List.Add(si) ;
         }
         public RadioItem this[int i] {
             get {
@@ -32,17 +31,15 @@ namespace FTPSmartSearch {
             }
         }
         public void AddRange(RadioItem[] si) {
-            System.Windows.Forms.MessageBox.Show("SimpleItem.addRange") ;
             this.InnerList.AddRange(si) ;
             for (int i = 0; i < si.Length; i++) {
-                this.OnInsert(i, si[i]);
+                this.OnInsert(this.InnerList.Count - si.Length + i, si[i]);
             }
         }
         public void Insert(int index, RadioItem value) {
             System.Windows.Forms.MessageBox.Show("insertRadioItem");
         }
         protected override void OnInsert(int index, object value) {
-            System.Windows.Forms.MessageBox.Show("onInsert") ;
             if (index >= 0 && index < this.owner.Controls.Count) {
                 this.owner.Controls[index].Text = ((RadioItem)value).Text;
                 ((System.Windows.Forms.RadioButton)this.owner.Controls[index]).Checked = ((RadioItem)value).IsChecket;
@@ -68,7 +65,6 @@ namespace FTPSmartSearch {
         public SimpleItems() {
         }
         public SimpleItem Add(SimpleItem si) {
-            System.Windows.Forms.MessageBox.Show("simpleItem.add") ;
             this.InnerList.Add(si) ;
             return si ;
         }
@@ -88,7 +84,6 @@ namespace FTPSmartSearch {
             }
         }
         public void AddRange(SimpleItem[] si) {
-            System.Windows.Forms.MessageBox.Show("SimpleItem.addRange") ;
             this.InnerList.AddRange(si) ;
         }
         public SimpleItem[] GetValues(){

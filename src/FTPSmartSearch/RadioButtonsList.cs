@@ -65,7 +65,10 @@ namespace FTPSmartSearch
             }
 
 
-            RadioButtonRenderer.DrawRadioButton(e.Graphics, e.Bounds.Location, e.Bounds, Items[e.Index].ToString(), e.Font, TextFormatFlags.LeftAndRightPadding,false, stavVolby);
+            //text beside the glyph
+            int glyph = RadioButtonRenderer.GetGlyphSize(e.Graphics, stavVolby).Width;
+            System.Drawing.Rectangle text = new System.Drawing.Rectangle(e.Bounds.X + glyph, e.Bounds.Y, e.Bounds.Width - glyph, e.Bounds.Height);
+            RadioButtonRenderer.DrawRadioButton(e.Graphics, e.Bounds.Location, text, Items[e.Index].ToString(), e.Font, TextFormatFlags.LeftAndRightPadding,false, stavVolby);
         }
 
     }

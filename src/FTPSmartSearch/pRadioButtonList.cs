@@ -277,7 +277,7 @@ namespace FTPSmartSearch
                 {
                     throw new IndexOutOfRangeException();
                 }
-
+                owner.CalculatePossition();
             }
 
             public void Remove(object value)
@@ -321,27 +321,23 @@ namespace FTPSmartSearch
             #region IList Members
             public RadioItem Add(RadioItem a_RadioItem)
             {
-                MessageBox.Show("tak");
                 owner.Add(a_RadioItem);
                 return a_RadioItem;
             }
 
             int System.Collections.IList.Add(object a_objectItem)
             {
-                MessageBox.Show(((RadioItem)a_objectItem).Text);
                 owner.Add((RadioItem)a_objectItem);
                 return owner.Count;
             }
 
             public void AddRange(RadioItem[] a_RadioItems)
             {
-                MessageBox.Show("AddRange my");
                 owner.AddRange(a_RadioItems);
             }
 
             public virtual void AddRange(System.Collections.ICollection c)
             {
-                MessageBox.Show("AddRange my");
                 owner.AddRange((RadioItem[])c);
             }
             bool System.Collections.IList.Contains(object a_objectItem)
@@ -377,7 +373,7 @@ namespace FTPSmartSearch
 
             void System.Collections.IList.Insert(int index, object a_objectItem)
             {
-                if (index >= 0 && index < owner.Controls.Count)
+                if (index >= 0 && index <= owner.Controls.Count)
                 {
                     RadioButton n = new RadioButton();
                     owner.Controls.Add(n);
@@ -388,6 +384,7 @@ namespace FTPSmartSearch
                     }
                     owner.Controls[index].Text = ((RadioItem)a_objectItem).Text;
                     ((RadioButton)owner.Controls[index]).Checked = ((RadioItem)a_objectItem).IsChecket;
+                    owner.CalculatePossition();
                 }
             }
 

@@ -38,6 +38,11 @@ namespace FTPSmartSearch.Tests
         {
             Assert.Equal(TestServer.Uris("/readme.txt"), Found(1, "*.mp3|*.txt"));
             Assert.Equal(TestServer.Uris("/docs/manual.txt", "/music/song.mp3", "/readme.txt"), Found(2, "*.mp3|*.txt"));
+
+            FTPClient deep = Client(TestServer.Host + "/.deep", "anonymous", 10, "*.txt");
+            deep.rekurencja(deep.GetDirectories());
+            Assert.Equal(10, deep.FileFound.Count);
+            Assert.Equal(1, deep.Depth);
         }
 
         [Fact]
@@ -85,6 +90,18 @@ namespace FTPSmartSearch.Tests
         }
 
         [Fact]
+        public void UnixListingLinesAreReadByColumn()
+        {
+            Directory big = new Directory { Name = "-rw-r--r--    1 1000     1000     123456789 Dec 11 19:35 big.iso" };
+            Directory narrow = new Directory { Name = "drwxr-xr-x 2 ftp ftp 4096 Dec 11  2025 my  music" };
+
+            Assert.Equal("big.iso", big.Name);
+            Assert.Equal(123456789, big.Size);
+            Assert.Equal(registryType.directory, narrow.registryType);
+            Assert.Equal("my  music", narrow.Name);
+        }
+
+        [Fact]
         public void WindowsListingLines()
         {
             Directory dir = new Directory { Name = "12-11-26  01:34AM       <DIR>          music" };
@@ -97,6 +114,7 @@ namespace FTPSmartSearch.Tests
             Assert.Equal("song.mp3", file.Name);
             Assert.Equal(registryType.unknown, new Directory { Name = "12-11-26  01:34AM       <DIR>          ." }.registryType);
             Assert.Equal(registryType.unknown, new Directory { Name = "12-11-26  01:34AM       <DIR>          .." }.registryType);
+            Assert.Equal(registryType.unknown, new Directory { Name = "total 8" }.registryType);
         }
     }
 }

@@ -126,6 +126,7 @@ namespace System.Windows.Form
                 try
                 {
                     RadioItem temp = Items[value];
+                    Items.SetItem(value, new RadioItem(temp.Text, true));
                     temp.IsChecket = true;
                     Items.SetItem(value, temp);
                     selectedindex = value;
@@ -250,7 +251,7 @@ namespace System.Windows.Form
                     if (item.IsChecket)
                     {
                         retVal = true;
-                        this.owner.SelectedIndex = index;
+                        this.owner.selectedindex = index;
 
                     }
 
@@ -288,7 +289,7 @@ namespace System.Windows.Form
                         if (index >= 0)
                         {
                             this.ClearChecked();
-                            this.owner.SelectedIndex = index;
+                            this.owner.selectedindex = index;
 
                             ((RadioItem)list[index]).IsChecket = true;
                             ((RadioButton)owner.Controls[index]).Checked = true;
@@ -436,7 +437,7 @@ namespace System.Windows.Form
                 if (value.IsChecket)
                 {
                     this.ClearChecked();
-                    owner.SelectedIndex = list.Count;
+                    owner.selectedindex = list.Count;
                 }
                 int retVal = List.Add(value);
                 RadioButton radio = new RadioButton();
@@ -466,6 +467,7 @@ namespace System.Windows.Form
             {
                 this.List.Clear();
                 owner.Controls.Clear();
+                owner.selectedindex = -1;
             }
             /// <summary>
             /// Method Contains
@@ -492,9 +494,14 @@ namespace System.Windows.Form
                 }
 
                 this.List.Insert(index, value);
+                if (index <= owner.selectedindex)
+                {
+                    owner.selectedindex++;
+                }
                 if (index >=0 && index<owner.Controls.Count)
                 {
                     RadioButton radio = new RadioButton();
+                    radio.AutoSize = true;
                     radio.Click += new EventHandler(Radio_Click);
                     owner.Controls.Add(radio);
 
@@ -515,6 +522,7 @@ namespace System.Windows.Form
                 else if (index >=0 && index>=owner.Controls.Count)
                 {
                     RadioButton radio = new RadioButton();
+                    radio.AutoSize = true;
                     radio.Click += new EventHandler(Radio_Click);
                     owner.Controls.Add(radio);
 
@@ -530,7 +538,7 @@ namespace System.Windows.Form
                 {
                     throw new IndexOutOfRangeException();
                 }
-
+                owner.CalculatePossition();
             }
             /// <summary>
             /// Method Remove
@@ -544,6 +552,14 @@ namespace System.Windows.Form
                 }
                 owner.Controls.RemoveAt(intIndex);
                 this.List.Remove(value);
+                if (intIndex == owner.selectedindex)
+                {
+                    owner.selectedindex = -1;
+                }
+                else if (intIndex < owner.selectedindex)
+                {
+                    owner.selectedindex--;
+                }
                 owner.CalculatePossition();
             }
             /// <summary>
@@ -557,6 +573,14 @@ namespace System.Windows.Form
                 }
                 this.List.RemoveAt(index);
                 owner.Controls.RemoveAt(index);
+                if (index == owner.selectedindex)
+                {
+                    owner.selectedindex = -1;
+                }
+                else if (index < owner.selectedindex)
+                {
+                    owner.selectedindex--;
+                }
                 owner.CalculatePossition();
             }
             /// <summary>
