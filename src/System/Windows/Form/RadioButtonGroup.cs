@@ -126,6 +126,7 @@ namespace System.Windows.Form
                 try
                 {
                     RadioItem temp = Items[value];
+                    //a checked copy: SetItem clears the others and raises SelectedIndexChanged, then temp goes back
                     Items.SetItem(value, new RadioItem(temp.Text, true));
                     temp.IsChecket = true;
                     Items.SetItem(value, temp);
@@ -550,17 +551,7 @@ namespace System.Windows.Form
                 {
                     throw new IndexOutOfRangeException();
                 }
-                owner.Controls.RemoveAt(intIndex);
-                this.List.Remove(value);
-                if (intIndex == owner.selectedindex)
-                {
-                    owner.selectedindex = -1;
-                }
-                else if (intIndex < owner.selectedindex)
-                {
-                    owner.selectedindex--;
-                }
-                owner.CalculatePossition();
+                this.RemoveAt(intIndex);
             }
             /// <summary>
             /// Method RemoveAt
