@@ -33,37 +33,9 @@ namespace System.Windows.Form
 
         #region "Event SelectedIndexChanged"
         /// <summary>
-        /// Event handler for SelectedIndexChanged
-        /// </summary>
-        private EventHandler selectedIndexChangedHandler;
-        /// <summary>
         /// Event - SelectedIndexChanged
         /// </summary>
-        public event EventHandler SelectedIndexChanged
-        {
-            add
-            {
-                EventHandler eventHandler = this.selectedIndexChangedHandler;
-                EventHandler eventHandler2;
-                do
-                {
-                    eventHandler2 = eventHandler;
-                    eventHandler = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.selectedIndexChangedHandler, (EventHandler)Delegate.Combine(eventHandler2, value), eventHandler);
-                }
-                while (eventHandler != eventHandler2);
-            }
-            remove
-            {
-                EventHandler eventHandler = this.selectedIndexChangedHandler;
-                EventHandler eventHandler2;
-                do
-                {
-                    eventHandler2 = eventHandler;
-                    eventHandler = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.selectedIndexChangedHandler, (EventHandler)Delegate.Remove(eventHandler2, value), eventHandler);
-                }
-                while (eventHandler != eventHandler2);
-            }
-        }
+        public event EventHandler SelectedIndexChanged;
         #endregion
 
         /// <summary>
@@ -261,11 +233,11 @@ namespace System.Windows.Form
                 ((RadioButton)owner.Controls[index]).Checked = item.IsChecket;
                 this.list[index] = item;
 
-                if (owner.selectedIndexChangedHandler != null)
+                if (owner.SelectedIndexChanged != null)
                 {
                     if (retVal)
                     {
-                        owner.selectedIndexChangedHandler(owner.Controls[index], new EventArgs());
+                        owner.SelectedIndexChanged(owner.Controls[index], new EventArgs());
 
                     }
                 }
@@ -294,9 +266,9 @@ namespace System.Windows.Form
 
                             ((RadioItem)list[index]).IsChecket = true;
                             ((RadioButton)owner.Controls[index]).Checked = true;
-                            if (owner.selectedIndexChangedHandler != null)
+                            if (owner.SelectedIndexChanged != null)
                             {
-                                owner.selectedIndexChangedHandler(sender, e);
+                                owner.SelectedIndexChanged(sender, e);
                             }
                         }
                     }
