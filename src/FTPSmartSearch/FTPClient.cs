@@ -260,8 +260,8 @@ namespace FTPSmartSearch
         /// </summary>
         public void downloadFile(string sFtpUri, string dastinationPath)
         {
-            Uri STPUri = new Uri(sFtpUri);
-            String fileName = STPUri.Segments[STPUri.Segments.Length - 1].ToString();
+            Uri ftpUri = new Uri(sFtpUri);
+            String fileName = ftpUri.Segments[ftpUri.Segments.Length - 1];
 
             try
             {
@@ -306,7 +306,7 @@ namespace FTPSmartSearch
                                     break;
                                 }
 
-                                Length = readStream.Read(buffer, 0, 1024);
+                                Length = readStream.Read(buffer, 0, buffer.Length);
 
                                 bytesProcessed += Length;
                                 
@@ -418,8 +418,8 @@ namespace FTPSmartSearch
         public void DownloadFileAsync(string sFtpUri, string dastinationPath)
         {
             WebClient request = new WebClient();
-            Uri STPUri = new Uri(sFtpUri);
-            String fileName = STPUri.Segments[STPUri.Segments.Length - 1].ToString();
+            Uri ftpUri = new Uri(sFtpUri);
+            String fileName = ftpUri.Segments[ftpUri.Segments.Length - 1];
 
             //wysylanie do drugiego zdarzenia przez client_downloadFileCompleted(...)
             fileNameDownloading = fileName;
