@@ -417,7 +417,6 @@ namespace FTPSmartSearch
         /// <param name="dastinationPath">path for disk drive</param>
         public void DownloadFileAsync(string sFtpUri, string dastinationPath)
         {
-            WebClient request = new WebClient();
             Uri ftpUri = new Uri(sFtpUri);
             String fileName = ftpUri.Segments[ftpUri.Segments.Length - 1];
 
@@ -428,12 +427,6 @@ namespace FTPSmartSearch
             {
                 dastinationPath += Path.DirectorySeparatorChar;
             }
-            FileInfo result = new FileInfo(dastinationPath + fileName);
-            request.DownloadFileCompleted += new System.ComponentModel.AsyncCompletedEventHandler(
-                              client_DownloadFileCompleted);
-
-
-            request.Credentials = new NetworkCredential(UserName, password);
             try
             {
                  downloadFile(sFtpUri, dastinationPath);
