@@ -56,19 +56,19 @@ namespace FTPSmartSearch
             }
                 ftpmessage = returnException;
 
-            if ((byte)(target & exceptionTarget.console) > 0)
+            if ((target & exceptionTarget.console) > 0)
             {
                 System.Console.WriteLine(returnException);
             }
-            if ((byte)(target & exceptionTarget.messageBox) > 0)
+            if ((target & exceptionTarget.messageBox) > 0)
             {
                 System.Windows.Forms.MessageBox.Show(returnException);
             }
-            if ((byte)(target & exceptionTarget.screan) > 0 && screanPrint != null)
+            if ((target & exceptionTarget.screan) > 0 && screanPrint != null)
             {
                 screanPrint(returnException);
             }
-            if ((byte)(target & exceptionTarget.logFile) > 0)
+            if ((target & exceptionTarget.logFile) > 0)
             {
                 returnException = DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToShortTimeString()+
                     ", errorcode[" + faultId.ToString() + "], " + className + ", " + functName + ", " +
