@@ -7,7 +7,7 @@ using System.ComponentModel;
 
 namespace FTPSmartSearch
 {
-    [DefaultProperty("Items3"),
+    [DefaultProperty("ItemObjects"),
     DefaultEvent("SelectedIndexChanged")]
     public class pRadioButtonsList:GroupBox
     {
@@ -47,7 +47,7 @@ namespace FTPSmartSearch
         public pRadioButtonsList()
         {
             _items = new ObjectCollection(this);
-            _items3 = new ItemObjectCollection(this);
+            _itemObjects = new ItemObjectCollection(this);
             _radioItems = new RadioItems(this);
             orientation = Orientation.Horizontal;
         }
@@ -116,9 +116,9 @@ namespace FTPSmartSearch
             get { return _items; }
         }
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        public ItemObjectCollection Items3
+        public ItemObjectCollection ItemObjects
         {
-            get { return _items3; }
+            get { return _itemObjects; }
 
         }
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
@@ -128,7 +128,7 @@ namespace FTPSmartSearch
         }
 
         ObjectCollection _items;
-        ItemObjectCollection _items3;
+        ItemObjectCollection _itemObjects;
         RadioItems _radioItems;
 
         public class ObjectCollection : System.Collections.IList

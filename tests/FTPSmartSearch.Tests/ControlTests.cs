@@ -77,7 +77,7 @@ namespace FTPSmartSearch.Tests
             pRadioButtonsList list = new pRadioButtonsList();
             list.RItems.Add(new RadioItem("a"));
             list.RItems.AddRange(new RadioItem[] { new RadioItem("b"), new RadioItem("c") });
-            ((IList)list.Items3).Insert(3, new RadioItem("d"));
+            ((IList)list.ItemObjects).Insert(3, new RadioItem("d"));
 
             Assert.Equal(new[] { "a", "b", "c", "d" }, list.Controls.Cast<Control>().Select(c => c.Text));
             Assert.True(list.Controls[3].Left >= list.Controls[2].Right);
