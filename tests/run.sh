@@ -50,5 +50,5 @@ if [ "${1:-}" = serve ]; then
     wait $server
 else
     xvfb-run -a mono "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
-        tests/FTPSmartSearch.Tests/bin/Release/net48/FTPSmartSearch.Tests.dll -parallel none
+        tests/FTPSmartSearch.Tests/bin/Release/net48/FTPSmartSearch.Tests.dll -parallel none -noappdomain
 fi
